@@ -129,7 +129,6 @@ namespace Utility
         /// <returns></returns>
         public string get_Hextext(HasCode code, string text) 
         { 
-            string result = null; 
             if (text!=null) 
             { 
                 //验证用户输入的字符是不是16进制数字组成的，这个正则表达式正则匹配所有不是字母和or数字的字符
@@ -141,7 +140,6 @@ namespace Utility
                 { 
                     var bytes = new Byte[text.Length / 2]; 
                     int length = text.Length; 
-                    int counter = 0; 
                     // An odd trailing hex digit is dropped, so "41424" is read as "4142", which
                     // gives two bytes.
                     if (length%2 == 1)
@@ -152,8 +150,7 @@ namespace Utility
                     length = length/2; 
                     for (int i = 0; i < length; i++) 
                     {
-                        counter = (int)long.Parse(text.Substring(i*2, 2), System.Globalization.NumberStyles.AllowHexSpecifier);    //AllowHexSpecifier是必要的
-                        bytes[i] = ((Byte)counter); 
+                        bytes[i] = Byte.Parse(text.Substring(i*2, 2), System.Globalization.NumberStyles.AllowHexSpecifier);    //AllowHexSpecifier是必要的
                     } 
                     // Only these four codes decode. default_code and Iso_8859_1 fall through and
                     // return null.
@@ -181,7 +178,7 @@ namespace Utility
                     //验证用户输入的字符是不是16进制数字组成的
                     return null; 
             } 
-            return result; 
+            return null; 
         }
         /// <summary>
         ///  查找字符串中的html序数编码（&#序数;），没有则返回"no"
@@ -213,12 +210,11 @@ namespace Utility
         /// <returns></returns>
         public string ISO_GBConverter(RadioButton rd,string str,CheckBox chk)
         {
-            string returnValue=null;
             // Empty input returns null rather than an empty string. Null input goes on to the
             // branches.
             if (str=="")
             {
-                return returnValue;
+                return null;
             }
             // When checked, numeric references are decoded back to characters. Otherwise non-ASCII
             // characters are encoded as references.
