@@ -95,14 +95,14 @@ namespace Utility
             {
                 string html;
                 // Each match is replaced everywhere in s, so the loop ends once IsHtm finds no
-                // more references. A value above 65535 makes ushort.Parse throw.
+                // more references.
                 while((html=this.IsHtm(s))!="no")
                 {
                     // This strips the "&#" prefix and the ";" suffix, so "&#20013;" gives 20013.
-                    // The two bytes are in machine byte order, which Encoding.Unicode reads as
-                    // little-endian UTF-16.
-                    byte[] bytHtm=BitConverter.GetBytes(ushort.Parse(html.Substring(2,html.Length-3)));
-                    s=s.Replace(html,System.Text.Encoding.Unicode.GetString(bytHtm));
+                    // The four bytes are in machine byte order, which Encoding.UTF32 reads as
+                    // little-endian UTF-32, so a value above 65535 gives its code point.
+                    byte[] bytHtm=BitConverter.GetBytes(int.Parse(html.Substring(2,html.Length-3)));
+                    s=s.Replace(html,System.Text.Encoding.UTF32.GetString(bytHtm));
                 }
             }
             else
@@ -114,8 +114,8 @@ namespace Utility
                 {
                     // This strips the leading "#", so "#20013" gives 20013, decoded the same way
                     // as the "&#n;" form.
-                    byte[] bytText=BitConverter.GetBytes(ushort.Parse(htt.Substring(1,htt.Length-1)));
-                    s=s.Replace(htt,System.Text.Encoding.Unicode.GetString(bytText));
+                    byte[] bytText=BitConverter.GetBytes(int.Parse(htt.Substring(1,htt.Length-1)));
+                    s=s.Replace(htt,System.Text.Encoding.UTF32.GetString(bytText));
                 }
             }
             return s;

@@ -58,6 +58,8 @@ namespace CharConvert.Tests
             Assert.Null(convert.ISO_GBConverter(decode, "", new CheckBox()));
             Assert.Equal("&#65;", convert.ISO_GBConverter(decode, "&#65;", new CheckBox { Checked = true }));
             Assert.Equal("中", convert.ISO_GBConverter(decode, "#20013", new CheckBox()));
+            Assert.Equal(char.ConvertFromUtf32(70000), convert.ISO_GBConverter(decode, "#70000", new CheckBox()));
+            Assert.Equal(char.ConvertFromUtf32(70000), convert.ISO_GBConverter(decode, "&#70000;", new CheckBox { Checked = true }));
         }
     }
 }
